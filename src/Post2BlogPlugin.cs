@@ -78,7 +78,7 @@ namespace Post2Blog.RSSPlugin
 
             string articleSelection = (string)nav.Evaluate("string(//item/description/text())");
 
-            string sourceCode="";
+            string sourceCode=rssXml.ToString();
             
 
             string sourceUrl = (string) nav.Evaluate("string(//channel/link/text())");

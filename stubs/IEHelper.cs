@@ -1,5 +1,6 @@
 // Stand-in for the desktop blog helper's automation object, a COM object that can't be had here.
-// It opens no editor: Execute writes to standard output the post it would start.
+// It opens no editor: Execute writes to standard output the post it would start, and to standard
+// error the full source it was handed.
 using System;
 
 namespace InsertToAddin
@@ -25,6 +26,7 @@ namespace InsertToAddin
             Console.WriteLine(SourceTitle);
             Console.WriteLine("> " + SelectionText.Replace("\n", "\n> "));
             Console.WriteLine(ReferralURL);
+            Console.Error.WriteLine(FullSourceCode);
         }
     }
 }

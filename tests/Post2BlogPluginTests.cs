@@ -30,4 +30,13 @@ public class Post2BlogPluginTests
     {
         Assert.Equal("Tom\n> \nhttp://one.example/\n", Post("<item><title>Tom</title><link>http://one.example/</link></item>"));
     }
+
+    [Fact]
+    public void HandsOnTheItemsMarkupAsFullSourceCode()
+    {
+        var error = new StringWriter();
+        Console.SetError(error);
+        Post("<item><title>Tom</title></item>");
+        Assert.Equal("<rss><channel><link>http://blog.example/</link><item><title>Tom</title></item></channel></rss>\n", error.ToString());
+    }
 }
