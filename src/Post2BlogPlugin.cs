@@ -1,7 +1,5 @@
 using System.IO;
-using System.Security.Policy;
 using System.Text;
-using System.Windows;
 
 using System.Windows.Forms;
 
